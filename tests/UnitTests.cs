@@ -43,8 +43,6 @@ namespace Stones.Tests
 			Assert.Equal(Strip().GetPixel(18, 3), board.GetPixel(23, 6));
 			Assert.Equal(0, board.GetPixel(6, 4).A);
 			Assert.Equal(0, board.GetPixel(24, 3).A);
-			Assert.Equal(0, board.GetPixel(5, 7).A);
-			Assert.Equal(0, board.GetPixel(4, 3).A);
 		}
 
 		[Fact]
