@@ -38,9 +38,10 @@ namespace Stones.Tests
 		[Fact]
 		public void DrawsLeftmostFrameAtItsPlaceThroughColourKey()
 		{
-			Bitmap board = Draw(Stone(0));
-			Assert.Equal(Strip().GetPixel(0, 0), board.GetPixel(5, 3));
-			Assert.Equal(Strip().GetPixel(18, 3), board.GetPixel(23, 6));
+			Unit unit = Stone(0);
+			Bitmap board = Draw(unit);
+			Assert.Equal(unit.Picture.GetPixel(0, 0), board.GetPixel(5, 3));
+			Assert.Equal(unit.Picture.GetPixel(18, 3), board.GetPixel(23, 6));
 			Assert.Equal(0, board.GetPixel(6, 4).A);
 			Assert.Equal(0, board.GetPixel(24, 3).A);
 		}
